@@ -1,0 +1,48 @@
+using System.Text.RegularExpressions;
+
+namespace SearchWordFromJavaTool
+{
+    class Match
+    {
+        /// <summary>
+        /// 正则表达式获得package的方法
+        /// </summary>
+        /// <param name="str">含有package声明的字符串</param>
+        /// <returns>package的名字</returns>
+        public static string GetPackage(string str)
+        {
+            // Takes the text after the first "package" up to the next ";". The leading space is
+            // kept: "package a.b;" gives " a.b". Empty when there is no match.
+            return System.Text.RegularExpressions.Regex.Match(str, "(?<=package).*?(?=;)").Value;
+        }
+
+        /// <summary>
+        /// 正则表达式获得Namespace的方法
+        /// </summary>
+        /// <param name="str">含有Namespace声明的字符串</param>
+        /// <returns>Namespace的名字</returns>
+        public static string GetNamespace(string str)
+        {
+            // Stops at the first "\r", so this only matches with CR line endings: "namespace
+            // X.Y\r\n" gives " X.Y".
+            return System.Text.RegularExpressions.Regex.Match(str, "(?<=namespace).*?(?=\r)").Value;
+        }
+
+        /// <summary>
+        /// Reads the file name between the first two "_" of a RAS key.
+        /// </summary>
+        public static string GetFileName(string str)
+        {
+            return System.Text.RegularExpressions.Regex.Match(str, "(?<=_).*?(?=_)").Value;
+        }
+
+        /// <summary>
+        /// Reads the text before the first "_" of a RAS key.
+        /// </summary>
+        public static string GetPaOrNs(string str)
+        {
+            return System.Text.RegularExpressions.Regex.Match(str, "^.*?(?=_)").Value;
+        }
+
+    }
+}
