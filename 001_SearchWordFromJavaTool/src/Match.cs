@@ -23,9 +23,9 @@ namespace SearchWordFromJavaTool
         /// <returns>Namespace的名字</returns>
         public static string GetNamespace(string str)
         {
-            // Stops at the first "\r", so this only matches with CR line endings: "namespace
-            // X.Y\r\n" gives " X.Y".
-            return System.Text.RegularExpressions.Regex.Match(str, "(?<=namespace).*?(?=\r)").Value;
+            // Stops at the end of the line, CR LF or LF: "namespace X.Y\r\n" and "namespace
+            // X.Y\n" both give " X.Y".
+            return System.Text.RegularExpressions.Regex.Match(str, "(?<=namespace).*?(?=[\r\n])").Value;
         }
 
         /// <summary>
