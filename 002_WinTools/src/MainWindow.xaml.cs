@@ -125,7 +125,7 @@ namespace WinTools
 
         private void btnExit_Click(object sender, RoutedEventArgs e)
         {
-
+            this.Close();
         }
     }
 }
