@@ -29,19 +29,19 @@ namespace SearchWordFromJavaTool
         }
 
         /// <summary>
-        /// Reads the file name between the first two "_" of a RAS key.
+        /// Reads the file name between the first two "\n" of a RAS key.
         /// </summary>
         public static string GetFileName(string str)
         {
-            return System.Text.RegularExpressions.Regex.Match(str, "(?<=_).*?(?=_)").Value;
+            return System.Text.RegularExpressions.Regex.Match(str, "(?<=\n).*?(?=\n)").Value;
         }
 
         /// <summary>
-        /// Reads the text before the first "_" of a RAS key.
+        /// Reads the text before the first "\n" of a RAS key.
         /// </summary>
         public static string GetPaOrNs(string str)
         {
-            return System.Text.RegularExpressions.Regex.Match(str, "^.*?(?=_)").Value;
+            return System.Text.RegularExpressions.Regex.Match(str, "^.*?(?=\n)").Value;
         }
 
     }

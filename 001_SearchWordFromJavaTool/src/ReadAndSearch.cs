@@ -22,9 +22,9 @@ namespace SearchWordFromJavaTool
             // the number of hits per file.
             foreach (ContentEntity info in listInfo)
             {
-                // Key format is package + "_" + file + "_", e.g. " a.b_Foo.java_"; Match.GetPaOrNs
-                // and Match.GetFileName parse it back by those underscores.
-                string str=info.PaOrns + "_" + info.FileName + "_";//字典默认key是字符串，这里统一使用类名+文件名组合字符
+                // Key format is package + "\n" + file + "\n", e.g. " a.b\nFoo.java\n"; Match.GetPaOrNs
+                // and Match.GetFileName parse it back by those line breaks, which neither part holds.
+                string str=info.PaOrns + "\n" + info.FileName + "\n";//字典默认key是字符串，这里统一使用类名+文件名组合字符
                 //使用字典计数
                 if (dic.Keys.Contains(str))dic[str] += 1;
                 else dic.Add(str, info.UseCount);

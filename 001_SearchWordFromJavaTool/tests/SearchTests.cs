@@ -48,9 +48,9 @@ public class SearchTests : IDisposable
     }
 
     [Fact]
-    public void RasKeyIsReadBackByMatch()
+    public void RasKeyIsReadBackByMatchWithUnderscoresInNames()
     {
-        Assert.Equal(" a.b", Match.GetPaOrNs(" a.b_Foo.java_"));
-        Assert.Equal("Foo.java", Match.GetFileName(" a.b_Foo.java_"));
+        Assert.Equal(" a_x.b", Match.GetPaOrNs(" a_x.b\nFoo_Bar.java\n"));
+        Assert.Equal("Foo_Bar.java", Match.GetFileName(" a_x.b\nFoo_Bar.java\n"));
     }
 }
