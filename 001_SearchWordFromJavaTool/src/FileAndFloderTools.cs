@@ -95,6 +95,10 @@ namespace SearchWordFromJavaTool
                     }
                 }
             }
+            catch (UnauthorizedAccessException)
+            {
+                // A folder the user may not read is skipped with its subtree; the search goes on.
+            }
             catch (Exception)
             {
                 throw;
