@@ -59,9 +59,18 @@ namespace WinTools
                 string[] dlls = Directory.GetFiles(directoryInfo.FullName, "*.dll");
                 foreach (string dllpath in dlls)
                 {
-                    // LoadFile loads each file by its exact path.
-                    Assembly asl= Assembly.LoadFile(dllpath);
-                    Type[] types = asl.GetExportedTypes();
+                    Type[] types;
+                    try
+                    {
+                        // LoadFile loads each file by its exact path.
+                        Assembly asl= Assembly.LoadFile(dllpath);
+                        types = asl.GetExportedTypes();
+                    }
+                    catch (Exception)
+                    {
+                        // A native dll, or one whose dependencies are missing, holds no tool and is skipped.
+                        continue;
+                    }
                     foreach (Type type in types)
                     {
                         // IsAbstract also excludes interfaces, so only concrete classes are
