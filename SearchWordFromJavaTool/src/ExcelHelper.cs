@@ -29,8 +29,7 @@ namespace SearchWordFromJavaTool
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             //添加工作簿
-            dynamic excelapp = oXL.Workbooks;
-            oWB = excelapp.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
+            oWB = oXL.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
 
             // Worksheet indexes are 1-based; row 1 takes the column headers and data starts at row
             // 2.

@@ -79,8 +79,7 @@ namespace WinTools
                         {
                             // One instance per type is created here and reused by every click on
                             // its button.
-                            object obj = Activator.CreateInstance(type);
-                            IToolsInterface item = obj as ToolsInterface.Interfaces.IToolsInterface;
+                            IToolsInterface item = Activator.CreateInstance(type) as IToolsInterface;
                             if (item != null) wp.Children.Add(CreateFunction(item));
                         }
                        
