@@ -20,8 +20,8 @@ namespace SearchWordFromJavaTool
             int searchCount = searchStr.Length;
             // Every call starts with fresh lists, so results never carry over from an earlier
             // search.
-            List<string> allJavaFiles= GetFileList(path, type, new List<string>(), new List<string>(), true);
-            foreach(String s in allJavaFiles)
+            List<string> sourceFiles= GetFileList(path, type, new List<string>(), new List<string>(), true);
+            foreach(String s in sourceFiles)
             {
                 // FileShare.None means no other handle may share the file while it is read.
                 FileStream fs = new FileStream(s, FileMode.Open, FileAccess.Read, FileShare.None);
